@@ -1,3 +1,5 @@
+using BtsUtilities.Schemas_HeadersISA_xsd;
+
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]

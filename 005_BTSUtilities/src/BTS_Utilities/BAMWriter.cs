@@ -2,9 +2,8 @@ using System;
 using System.Xml;
 using System.Reflection;
 using Microsoft.BizTalk;
-using Microsoft.XLANGs.BaseTypes;
 using Microsoft.BizTalk.Bam.EventObservation;
-using GenerateTypedBamApi.OrchestrationESApi;
+using static GenerateTypedBamApi.OrchestrationESApi;
 
 namespace BTS_Utilities
 {

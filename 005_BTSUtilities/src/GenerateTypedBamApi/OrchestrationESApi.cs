@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Microsoft.XLANGs.BaseTypes;
 using Microsoft.BizTalk.Bam.EventObservation;
 
 namespace GenerateTypedBamApi 

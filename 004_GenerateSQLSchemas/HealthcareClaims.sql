@@ -1,0 +1,125 @@
+-- HealthcareClaims: the tables whose column layout Generate_SQL_Schemas reads (MariaDB).
+
+CREATE TABLE IF NOT EXISTS Interchange (
+    InterchangeID INT AUTO_INCREMENT PRIMARY KEY,
+    ISA01 NVARCHAR(100),
+    ISA02 NVARCHAR(100),
+    ISA03 NVARCHAR(100),
+    ISA04 NVARCHAR(100),
+    ISA05 NVARCHAR(100),
+    ISA06 NVARCHAR(100),
+    ISA07 NVARCHAR(100),
+    ISA08 NVARCHAR(100),
+    ISA09 NVARCHAR(100),
+    ISA10 NVARCHAR(100),
+    ISA11 NVARCHAR(100),
+    ISA12 NVARCHAR(100),
+    ISA13 NVARCHAR(100),
+    ISA14 NVARCHAR(100),
+    ISA15 NVARCHAR(100),
+    ISA16 NVARCHAR(100)
+);
+
+CREATE TABLE IF NOT EXISTS FunctionalGroup (
+    FunctionalGroupID INT AUTO_INCREMENT PRIMARY KEY,
+    GS01 NVARCHAR(100),
+    GS02 NVARCHAR(100),
+    GS03 NVARCHAR(100),
+    GS04 NVARCHAR(100),
+    GS05 NVARCHAR(100),
+    GS06 NVARCHAR(100),
+    GS07 NVARCHAR(100),
+    GS08 NVARCHAR(100)
+);
+
+CREATE TABLE IF NOT EXISTS TransactionSet (
+    TransactionSetID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS Patient (
+    PatientID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS Subscriber (
+    SubscriberID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS Claim (
+    ClaimID INT AUTO_INCREMENT PRIMARY KEY,
+    ReceiveClaim DATETIME,
+    TotalClaimCharge DECIMAL(18,2),
+    InterchangeControlNumber NVARCHAR(100),
+    PatientAccountNumber NVARCHAR(100),
+    SubscriberPrimaryIdentifier NVARCHAR(100),
+    BTSMessageID NVARCHAR(100),
+    PayerIdentifier NVARCHAR(100),
+    CommunicationMethod NVARCHAR(100),
+    IsDependent NVARCHAR(100),
+    IndividualRelationshipCode NVARCHAR(100),
+    RoutedTo NVARCHAR(100),
+    BTSInterchangeID NVARCHAR(100),
+    InterchangeTime NVARCHAR(100),
+    InterchangeDate DATETIME,
+    SubscriberFirstName NVARCHAR(100),
+    SubscriberLastName NVARCHAR(100)
+);
+
+CREATE TABLE IF NOT EXISTS ClaimLineItems (
+    ClaimLineItemsID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS ClaimPayments (
+    ClaimPaymentsID INT AUTO_INCREMENT PRIMARY KEY,
+    ReceiveClaimPayment DATETIME,
+    PatientAccountNumber NVARCHAR(100),
+    SubscriberID NVARCHAR(100),
+    BTSMessageID NVARCHAR(100),
+    TotalActualProviderPaymentAmount DECIMAL(18,2),
+    PayerIdentifier NVARCHAR(100),
+    TotalCoveredChargeAmount DECIMAL(18,2),
+    TotalNonCoveredChargeAmount DECIMAL(18,2),
+    TotalDeniedChargeAmount DECIMAL(18,2),
+    TotalClaimChargeAmount DECIMAL(18,2),
+    InterchangeControlNumber NVARCHAR(100),
+    BTSInterchangeID NVARCHAR(100),
+    IsDependent NVARCHAR(100),
+    PatientIdentifier NVARCHAR(100),
+    InterchangeTime NVARCHAR(100),
+    InterchangeDate DATETIME
+);
+
+CREATE TABLE IF NOT EXISTS ClaimPaymentLineItems (
+    ClaimPaymentLineItemsID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS EBRHeader (
+    EBRHeaderID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS EBRClaim (
+    EBRClaimID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS EBRClaimMessage (
+    EBRClaimMessageID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS EBRClaimError (
+    EBRClaimErrorID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS EBRClaimAdjudication (
+    EBRClaimAdjudicationID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS EBRPayer (
+    EBRPayerID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS BillingPayToProvider (
+    BillingPayToProviderID INT AUTO_INCREMENT PRIMARY KEY
+);
+
+CREATE TABLE IF NOT EXISTS ProcessingError (
+    ProcessingErrorID INT AUTO_INCREMENT PRIMARY KEY
+);
