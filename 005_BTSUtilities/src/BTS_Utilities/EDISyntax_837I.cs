@@ -164,9 +164,8 @@ namespace BTS_Utilities
                             subscribers[j].SelectSingleNode(getXPathToSubscriberHL04(subscriberIterator, billingIterator)).InnerText = "0";
                         }
                         
-                        // Each iteration overwrites killSubscriber. After the loop, its value
-                        // reflects only the last patient visited, or the subscriber-level result
-                        // when there are no patients.
+                        // Any patient with a claim loop keeps the subscriber; a patient without one
+                        // leaves the subscriber-level result as it stands.
                         for (int n = 0; n < patients.Count; n++)
                         {
                             bool patientKilled = false;
@@ -177,7 +176,6 @@ namespace BTS_Utilities
                             
                             if (patientClaims == 0)
                             {
-                                killSubscriber = true;
                                 patientKilled = true;
                             }
                             else

@@ -163,10 +163,9 @@ namespace BTS_Utilities
                     nsmgr.AddNamespace(String.Empty, Namespace);
                 }
             }
-            // Item takes a zero-based index and returns null when it is out of range. The result
-            // is discarded, and the method always returns 0.
+            // Item takes a zero-based index and returns null when it is out of range.
             XmlNode nd = Document.SelectNodes(XPathToParent, nsmgr).Item(IteratorValue);
-            return 0;
+            return Convert.ToInt32(nd.InnerText);
         }
 
         public static String GetFirstChildInnerXML(XmlDocument Document)
