@@ -154,7 +154,7 @@ namespace HIPAA_Pipelines
 			// read the value of the "RootNamespace" element from the property bag
 			// if the value is there then set the variable
 			// otherwise leave the variable set to the value as a default
-			s = (string)ReadPropertyBag(propertyBag, "RootNameSpace");
+			s = (string)ReadPropertyBag(propertyBag, "RootNamespace");
             if (s != null) RootNamespace = s; 
 		}
 		
