@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -40,8 +39,8 @@ namespace BTS_Utilities.MessageEnrichmentLibrary
 
         private static XmlDocument Serialize(object header)
         {
-            // Written without indentation, so whitespace kept in place of the blank ISA02 or
-            // ISA04 is the element's own text.
+            // Written without indentation, so that a blank element such as ISA02 keeps its spaces
+            // as its own text.
             StringWriter text = new StringWriter();
             using (XmlWriter writer = XmlWriter.Create(text))
                 new XmlSerializer(header.GetType()).Serialize(writer, header);
