@@ -112,16 +112,22 @@ namespace Microsoft.RuleEngine
             document = File.Exists(path) ? XDocument.Load(path) : new XDocument(new XElement(Brl + "brl"));
         }
 
-        internal static VocabularyInfo VocabularyInfoOf(XElement item)
+        private static T InfoOf<T>(XElement item, Func<string, int, int, T> create) where T : VersionInfo
         {
             XElement version = item.Element(Brl + "version");
-            return new VocabularyInfo((string)item.Attribute("name"), (int)version.Attribute("major"), (int)version.Attribute("minor")) { Published = (bool?)item.Attribute("published") == true };
+            T info = create((string)item.Attribute("name"), (int)version.Attribute("major"), (int)version.Attribute("minor"));
+            info.Published = (bool?)item.Attribute("published") == true;
+            return info;
+        }
+
+        internal static VocabularyInfo VocabularyInfoOf(XElement item)
+        {
+            return InfoOf(item, (name, major, minor) => new VocabularyInfo(name, major, minor));
         }
 
         private static RuleSetInfo RuleSetInfoOf(XElement item)
         {
-            XElement version = item.Element(Brl + "version");
-            return new RuleSetInfo((string)item.Attribute("name"), (int)version.Attribute("major"), (int)version.Attribute("minor")) { Published = (bool?)item.Attribute("published") == true };
+            return InfoOf(item, (name, major, minor) => new RuleSetInfo(name, major, minor));
         }
 
         private IEnumerable<XElement> Items(string kind)
@@ -131,9 +137,11 @@ namespace Microsoft.RuleEngine
 
         private XElement Find(string kind, VersionInfo info)
         {
-            return Items(kind).FirstOrDefault(item => (string)item.Attribute("name") == info.Name
-                && (int)item.Element(Brl + "version").Attribute("major") == info.MajorRevision
-                && (int)item.Element(Brl + "version").Attribute("minor") == info.MinorRevision);
+            return Items(kind).FirstOrDefault(item =>
+            {
+                XElement version = item.Element(Brl + "version");
+                return (string)item.Attribute("name") == info.Name && (int)version.Attribute("major") == info.MajorRevision && (int)version.Attribute("minor") == info.MinorRevision;
+            });
         }
 
         private XElement Existing(string kind, VersionInfo info)

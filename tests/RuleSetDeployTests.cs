@@ -12,6 +12,13 @@ namespace Tests
     {
         readonly string folder = ProgramRunner.NewFolder();
 
+        public RuleSetDeployTests()
+        {
+            File.WriteAllText(Path.Combine(folder, "rules.xml"), "<brl xmlns='http://schemas.microsoft.com/businessruleslanguage/2002'>" +
+                "<ruleset name='Routing'><version major='1' minor='0'><rule name='Large'/></version></ruleset>" +
+                "<ruleset name='Eligibility'><version major='2' minor='1'><rule name='Pharmacy'/></version></ruleset></brl>");
+        }
+
         string Store
         {
             get { return Path.Combine(folder, "store.xml"); }
@@ -19,9 +26,6 @@ namespace Tests
 
         (int ExitCode, string Output) Deploy(params string[] args)
         {
-            File.WriteAllText(Path.Combine(folder, "rules.xml"), "<brl xmlns='http://schemas.microsoft.com/businessruleslanguage/2002'>" +
-                "<ruleset name='Routing'><version major='1' minor='0'><rule name='Large'/></version></ruleset>" +
-                "<ruleset name='Eligibility'><version major='2' minor='1'><rule name='Pharmacy'/></version></ruleset></brl>");
             return ProgramRunner.Run("SelneBex.Utilities.DeployBusinessRule", folder, new Dictionary<string, string> { ["RULEENGINE_STORE"] = Store }, args);
         }
 

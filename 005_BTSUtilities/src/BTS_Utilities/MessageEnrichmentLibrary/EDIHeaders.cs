@@ -21,7 +21,7 @@ namespace BTS_Utilities.MessageEnrichmentLibrary
             char separator = isa[3];
             string[] isaElements = isa.Substring(4).Split(new char[] { separator }, 16);
             HeadersISA isaHeader = new HeadersISA();
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < 15; i++)
                 typeof(HeadersISA).GetProperty("ISA" + (i + 1).ToString("00")).SetValue(isaHeader, isaElements[i]);
             isaHeader.ISA16 = isaElements[15].Substring(0, 1);
             isaHeader.SegmentTerminator = isaElements[15].Length > 1 ? isaElements[15].Substring(1, 1) : null;
