@@ -31,7 +31,7 @@ namespace EnrichmentExample
             component.Load(configuration, 0);
             component.Execute(new PipelineContext(), message);
 
-            XmlDocument enriched = new XmlDocument();
+            XmlDocument enriched = new XmlDocument { PreserveWhitespace = true };
             enriched.Load(message.BodyPart.Data);
             EDISyntax_837I.RemoveEmptySubscribers(enriched);
             Renumber_837I.Renumber(enriched);
