@@ -24,6 +24,7 @@ namespace Tests
                 "<BAMDefinition xmlns='" + Bam + "'><Activity Name='CLM_837I'>" +
                 "<Checkpoint Name='ReceiveClaim' DataType='DATETIME'/><Checkpoint Name='TotalClaimCharge' DataType='FLOAT'/>" +
                 "<Checkpoint Name='PatientAccountNumber' DataType='NVARCHAR'/><Checkpoint Name='LineCount' DataType='INT'/>" +
+                "<Checkpoint Name='PaidAmount' DataType='DECIMAL'/>" +
                 "</Activity></BAMDefinition>");
 
             var run = ProgramRunner.Run("BTSUtilityTester", folder, null, "/D:export.xml", "/O:schema.xsd", "/N:http://HealthcareClaimSchemas.BAM.BAM_Activity_Schema");
@@ -36,6 +37,7 @@ namespace Tests
             Assert.Equal(new[] { "ReceiveClaim xs:dateTime", "TotalClaimCharge xs:float", "PatientAccountNumber xs:string", "LineCount xs:int" },
                 new[] { Item(items[0]), Item(items[1]), Item(items[2]), Item(items[3]) });
             Assert.Equal("0", ((XmlElement)items[0]).GetAttribute("minOccurs"));
+            Assert.Equal("PaidAmount", items[4].Attributes["name"].Value);
         }
 
         static string Item(XmlNode element)

@@ -38,7 +38,7 @@ namespace Tests
         {
             MessageEnrichmentComponent component = new MessageEnrichmentComponent();
             component.Load(Configuration("Enriched", "urn:enriched"), 0);
-            BaseMessage message = new BaseMessage(new MemoryStream(Encoding.UTF8.GetBytes("<x:X12_00401_837_I xmlns:x='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'><ST/></x:X12_00401_837_I>")));
+            BaseMessage message = new BaseMessage(new MemoryStream(Encoding.UTF8.GetBytes("<x:X12_00401_837_I xmlns:x='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'><ST>Müller</ST></x:X12_00401_837_I>")));
             BaseMessageContext context = (BaseMessageContext)message.Context;
             context.Write("ISA_Segment", EdiProperties, Isa + "~");
             context.Write("GS_Segment", EdiProperties, Gs + "~");
@@ -54,7 +54,7 @@ namespace Tests
             Assert.Equal("~", body.SelectSingleNode("/e:Enriched/h:Headers/h:ISA/h:SegmentTerminator", names).InnerText);
             Assert.Equal("*", body.SelectSingleNode("/e:Enriched/h:Headers/h:ISA/h:DataElementSeparator", names).InnerText);
             Assert.Equal("004010X096A1", body.SelectSingleNode("/e:Enriched/h:Headers/h:GS/h:GS08", names).InnerText);
-            Assert.NotNull(body.SelectSingleNode("/e:Enriched/TransactionSet/x:X12_00401_837_I/ST", names));
+            Assert.Equal("Müller", body.SelectSingleNode("/e:Enriched/TransactionSet/x:X12_00401_837_I/ST", names).InnerText);
             Assert.Equal("urn:enriched#Enriched", context.Read("MessageType", "http://schemas.microsoft.com/BizTalk/2003/system-properties"));
             Assert.Contains(message.BodyPart.Data, ((ResourceTracker)pipeline.ResourceTracker).Resources);
         }

@@ -49,7 +49,7 @@ namespace Tests
         {
             Deploy("-Import", "-FileName:" + RuleFile("rules.xml", A, B));
 
-            Assert.Equal(new[] { "A 1.0 published", "B 1.0 published" }, Stored());
+            Assert.Equal(new[] { "A 1.0", "B 1.0" }, Stored());
         }
 
         [Fact]
@@ -69,9 +69,9 @@ namespace Tests
             string rules = RuleFile("rules.xml", A, A11, B);
 
             Deploy("-Import", "-FileName:" + rules, "-VocabularyName:A", "-MajorVersion:1", "-MinorVersion:1");
-            Assert.Equal(new[] { "A 1.1 published" }, Stored());
-            Deploy("-Import", "-FileName:" + rules, "-VocabularyName:B");
-            Assert.Equal(new[] { "A 1.1 published", "B 1.0 published" }, Stored());
+            Assert.Equal(new[] { "A 1.1" }, Stored());
+            Deploy("-Import", "-FileName:" + rules, "-VocabularyName:B", "-Publish:True");
+            Assert.Equal(new[] { "A 1.1", "B 1.0 published" }, Stored());
             Deploy("-Import", "-FileName:" + rules);
 
             Deploy("-Export", "-FileName:version.xml", "-VocabularyName:A", "-MajorVersion:1", "-MinorVersion:0");
@@ -114,12 +114,15 @@ namespace Tests
         {
             var noOperation = Deploy("-FileName:" + RuleFile("rules.xml", A));
             var noFile = Deploy("-Import", "-FileName:missing.xml");
+            var badVersion = Deploy("-Import", "-FileName:rules.xml", "-MajorVersion:1");
 
             Assert.Equal(1, noOperation.ExitCode);
             Assert.Contains("Invalid Operation Defined", noOperation.Output);
             Assert.Contains("Usage: BTSVocabDeploy.exe", noOperation.Output);
             Assert.Equal(1, noFile.ExitCode);
             Assert.Contains("Invalid file name specified: missing.xml", noFile.Output);
+            Assert.Equal(1, badVersion.ExitCode);
+            Assert.Contains("Invalid Version Information Specified", badVersion.Output);
             Assert.False(File.Exists(Path.Combine(folder, "store.xml")));
         }
     }

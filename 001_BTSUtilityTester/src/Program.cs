@@ -15,24 +15,23 @@ namespace BTSUtilityTester {
             string sNamespace = "";
             foreach (string param in args) {
                 char[] delimeter = { ':' };
-                // Matching uses Contains on the lowered argument, so any argument holding "/d",
-                // "/o" or "/n" anywhere sets that value. A later argument overrides an earlier
-                // one.
-                if (param.ToLower().Contains("/d")) {
+                // Matching uses StartsWith on the lowered argument, so a value holding "/d", "/o"
+                // or "/n" sets no other value. A later argument overrides an earlier one.
+                if (param.ToLower().StartsWith("/d")) {
                     // The split limit of 2 keeps colons inside a path, as in "C:\file.xml", in the
                     // value.
                     string[] sParts = param.Split(delimeter, 2, StringSplitOptions.RemoveEmptyEntries);
                     sDocName = sParts[1].ToString();
                 }
 
-                if (param.ToLower().Contains("/o")) {
+                if (param.ToLower().StartsWith("/o")) {
                     string[] sParts = param.Split(delimeter, 2, StringSplitOptions.RemoveEmptyEntries);
                     sOutputDoc = sParts[1].ToString();
                 }
 
-                if (param.ToLower().Contains("/n")) {
-                    string[] sParts = param.Split(delimeter, 10, StringSplitOptions.RemoveEmptyEntries);
-                    sNamespace = sParts[1].ToString() + ":" + sParts[2].ToString();
+                if (param.ToLower().StartsWith("/n")) {
+                    string[] sParts = param.Split(delimeter, 2, StringSplitOptions.RemoveEmptyEntries);
+                    sNamespace = sParts[1].ToString();
                 }
             }
             oDoc.Load(sDocName);

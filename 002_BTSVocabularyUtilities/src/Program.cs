@@ -60,9 +60,9 @@ namespace BTSVocabularyUtilities
             }
             catch (Exception ex)
             {
-                // Errors are only written out here. Unlike validation failures, the process still
-                // ends with exit code 0.
+                // Like validation failures, the process ends with exit code 1.
                 Console.WriteLine("Error executing BTSVocabDeploy.exe: Error encountered:\r\n" + ex.ToString());
+                Environment.Exit(1);
             }
         }
 
@@ -270,9 +270,9 @@ namespace BTSVocabularyUtilities
             try
             {
                 bool vocabExists = IsVocabularyDeployed(vocab, driverStore);
-                // This starts as true so that a new vocabulary, or one imported without -Publish,
-                // is added as published. It only becomes false when an existing version was found
-                // unpublished.
+                // This starts as true and only becomes false when an existing version was found
+                // unpublished. The vocabulary is added as published only with -Publish as well;
+                // without it, a new vocabulary is deployed only.
                 bool vocabIsPublished = true;
                 List<RuleSetAndInfo> dependantRuleSets = new List<RuleSetAndInfo>();
                 List<VocabularySetAndInfo> dependantVocabs = new List<VocabularySetAndInfo>();
@@ -317,7 +317,7 @@ namespace BTSVocabularyUtilities
                 if (!vocabExists)
                 {
                     //Add vocabulary and set published state during import
-                    driverStore.Add(vocab, vocabIsPublished);
+                    driverStore.Add(vocab, publish && vocabIsPublished);
 
                     //Add any dependencies - must be added after vocabulary
                     if (dependantVocabs.Count > 0)

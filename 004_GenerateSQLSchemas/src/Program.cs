@@ -3,8 +3,8 @@ using System;
 namespace Generate_SQL_Schemas
 {
     /// <summary>
-    /// Console entry point: every argument must carry /f, otherwise it stops at the first one that
-    /// lacks it, and a file is written once per /f argument.
+    /// Console entry point: every argument must carry /f and a value after its colon, otherwise it
+    /// stops at the first one that lacks them, and a file is written once per /f argument.
     /// </summary>
     class Program
     {
@@ -25,8 +25,9 @@ namespace Generate_SQL_Schemas
             foreach (var ComArg in args)
             {
                 var FileParamCharArrary = new char[] { ':' };
-                // Match is case-insensitive and anywhere in the argument, so "x/F" also counts.
-                if (ComArg.ToLower().Contains("/f"))
+                // Match is case-insensitive and anywhere in the argument, so "x/F" also counts. An
+                // argument with nothing after its colon is not a file parameter.
+                if (ComArg.ToLower().Contains("/f") && ComArg.Split(FileParamCharArrary, 2, StringSplitOptions.RemoveEmptyEntries).Length == 2)
                 {
                     // Limit 2 keeps any later colons in the path, so "/F:C:\a.xsd" gives
                     // "C:\a.xsd".

@@ -228,7 +228,7 @@ namespace HIPAA_Pipelines
 				
 				    // construct a memory stream to hold the enriched message
 				
-					byte[] bArray = System.Text.Encoding.ASCII.GetBytes(updated_doc.OuterXml);
+					byte[] bArray = System.Text.Encoding.UTF8.GetBytes(updated_doc.OuterXml);
 					
 					MemoryStream enrichedStream = new MemoryStream();
 		            enrichedStream.Write(bArray, 0, bArray.Length);

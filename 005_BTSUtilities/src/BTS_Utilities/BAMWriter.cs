@@ -448,8 +448,8 @@ namespace BTS_Utilities
 				xPathRealtimeMessaging = "/ns0:Root/Availity_Realtime_Messaging[" + iNodeIndex + "]" ;
 
 
-				// Every record in the response document is written under this one ID, so later
-				// records can overwrite values set by earlier ones.
+				// As in the request, only the first record is written; End closes the activity, so
+				// the loop stops there.
 				RealtimeMessaging_Activity	= new Availity_Realtime_Messaging(ActivityID);
 
 				//Get the nodes for RealtimeMessaging[index]
@@ -458,6 +458,7 @@ namespace BTS_Utilities
 				ReflectTypeAndSetValue(nodes, RealtimeMessaging_Activity);
 				RealtimeMessaging_Activity.CommitAvaility_Realtime_MessagingActivity();
 				RealtimeMessaging_Activity.EndAvaility_Realtime_MessagingActivity();
+				break;
 
 			}
 			

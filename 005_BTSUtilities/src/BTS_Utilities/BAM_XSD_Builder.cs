@@ -124,30 +124,33 @@ namespace BTS_Utilities
                     {
                        
                         // The opening tag is left unclosed so that the type branch below can
-                        // finish it with a type attribute and "/>".
+                        // finish it with any type attribute and "/>".
                         sb.AppendLine("<xs:element name=\"" + NewNode.Attributes["Name"].Value + "\" minOccurs=\"0\"");
 
                         String Name = NewNode.Attributes["Name"].Value;
                         String XPATHStatement = "";
                         
-                        // Only NVARCHAR, DATETIME, FLOAT and INT close the tag. Any other DataType
-                        // leaves the element open, and the generated schema is no longer
-                        // well-formed XML.
+                        // NVARCHAR, DATETIME, FLOAT and INT close the tag with their type. Any other
+                        // DataType closes it without a type attribute.
                         if(NewNode.Attributes["DataType"].Value == "NVARCHAR")
                         {
                             sb.AppendLine(" type=\"xs:string\"/>");
                         }
-                        if (NewNode.Attributes["DataType"].Value == "DATETIME")
+                        else if (NewNode.Attributes["DataType"].Value == "DATETIME")
                         {
                             sb.AppendLine(" type=\"xs:dateTime\"/>");
                         }
-                        if (NewNode.Attributes["DataType"].Value == "FLOAT")
+                        else if (NewNode.Attributes["DataType"].Value == "FLOAT")
                         {
                             sb.AppendLine(" type=\"xs:float\"/>");
                         }
-                        if (NewNode.Attributes["DataType"].Value == "INT")
+                        else if (NewNode.Attributes["DataType"].Value == "INT")
                         {
                             sb.AppendLine(" type=\"xs:int\"/>");
+                        }
+                        else
+                        {
+                            sb.AppendLine("/>");
                         }
                     }
                     // The count covers all child nodes, including any that did not match a known

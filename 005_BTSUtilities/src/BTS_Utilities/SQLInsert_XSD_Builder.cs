@@ -146,10 +146,11 @@ namespace BTS_Utilities {
                 foreach (DataColumn dc in dt.Columns) {
                     sb.Append("<xs:attribute name=\"" + dc.ColumnName + "\" ");
 
-                    // Type names are matched by substring. Int16, Int32, Int64 and UInt32 all map
-                    // to xs:int. Decimal, Double, DateTime and Boolean fall through to xs:string.
+                    // Type names are matched by substring. Int16, Int32 and UInt32 map to xs:int,
+                    // Int64 to xs:long and UInt64 to xs:unsignedLong. Decimal, Double, DateTime and
+                    // Boolean fall through to xs:string.
                     if (dc.DataType.Name.ToString().ToLower().Contains("int")) {
-                        sb.Append("type=\"xs:int\"/>");
+                        sb.Append(dc.DataType == typeof(long) ? "type=\"xs:long\"/>" : dc.DataType == typeof(ulong) ? "type=\"xs:unsignedLong\"/>" : "type=\"xs:int\"/>");
                     }
                     else {
                         sb.Append("type=\"xs:string\"/>");

@@ -44,7 +44,8 @@ namespace BTS_Utilities
                             }
                         }
                     }
-                    else
+                    // Text and comment children have no attributes and are passed over.
+                    else if (InsuredAndInsurer.Attributes != null)
                     {
                         foreach (XmlAttribute NM109 in InsuredAndInsurer.Attributes)
                         {
@@ -109,7 +110,7 @@ namespace BTS_Utilities
                                 NM109.InnerText = ItemValue;
                             }
                     }
-                    else
+                    else if (NM109.Attributes != null)
                     {
                         foreach (XmlAttribute NM1091 in NM109.Attributes)
                         {
