@@ -25,13 +25,13 @@ namespace Generate_SQL_Schemas
             foreach (var ComArg in args)
             {
                 var FileParamCharArrary = new char[] { ':' };
+                // Limit 2 keeps any later colons in the path, so "/F:C:\a.xsd" gives
+                // "C:\a.xsd".
+                var strXSDHunk = ComArg.Split(FileParamCharArrary, 2, StringSplitOptions.RemoveEmptyEntries);
                 // Match is case-insensitive and anywhere in the argument, so "x/F" also counts. An
                 // argument with nothing after its colon is not a file parameter.
-                if (ComArg.ToLower().Contains("/f") && ComArg.Split(FileParamCharArrary, 2, StringSplitOptions.RemoveEmptyEntries).Length == 2)
+                if (ComArg.ToLower().Contains("/f") && strXSDHunk.Length == 2)
                 {
-                    // Limit 2 keeps any later colons in the path, so "/F:C:\a.xsd" gives
-                    // "C:\a.xsd".
-                    var strXSDHunk = ComArg.Split(FileParamCharArrary, 2, StringSplitOptions.RemoveEmptyEntries);
                     strXSDFilePath = strXSDHunk[1].ToString();
 
                     var doc = new System.Xml.XmlDocument();
