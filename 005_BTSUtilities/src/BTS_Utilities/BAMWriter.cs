@@ -39,9 +39,9 @@ namespace BTS_Utilities
 
 				// Each identifier element must exist under the record; if one is missing,
 				// SelectSingleNode returns null and the InnerText access throws.
-				SubmitterTransactionIdentifier	= Document.SelectSingleNode("/ns0:Root/EB_270[" + iNodeIndex + "]/SubmitterTransactionIdentifier"	,	nsmgr).InnerText.ToString();
-				SourcePrimaryIdentifier			= Document.SelectSingleNode("/ns0:Root/EB_270[" + iNodeIndex + "]/SourcePrimaryIdentifier"			,	nsmgr).InnerText.ToString();
-				SubscriberPrimaryIdentifier		= Document.SelectSingleNode("/ns0:Root/EB_270[" + iNodeIndex + "]/SubscriberPrimaryIdentifier"		,	nsmgr).InnerText.ToString();
+				SubmitterTransactionIdentifier	= Document.SelectSingleNode("/ns0:Root/EB_270[" + iNodeIndex + "]/SubmitterTransactionIdentifier"	,	nsmgr).InnerText;
+				SourcePrimaryIdentifier			= Document.SelectSingleNode("/ns0:Root/EB_270[" + iNodeIndex + "]/SourcePrimaryIdentifier"			,	nsmgr).InnerText;
+				SubscriberPrimaryIdentifier		= Document.SelectSingleNode("/ns0:Root/EB_270[" + iNodeIndex + "]/SubscriberPrimaryIdentifier"		,	nsmgr).InnerText;
 
 				ActivityID						= SubmitterTransactionIdentifier + "_" + SourcePrimaryIdentifier + "_" + SubscriberPrimaryIdentifier;
 
@@ -50,8 +50,6 @@ namespace BTS_Utilities
 				EB_270_Activity	= new EB_270(System.Guid.NewGuid().ToString());
 				EB_270_Activity.BeginEB_270Activity();
 
-				string reason = "";
-							
 				//Get the nodes for EB_270[index]
 				XmlNodeList nodes = Document.SelectNodes(xPathEB_270,nsmgr);
 				//reflect the data type and set the value
@@ -59,16 +57,16 @@ namespace BTS_Utilities
 
 				string xPathEB_270_Details = xPathEB_270 + "/EB_270_Details";
 				XmlNodeList EB_270_Details_Nodes = Document.SelectNodes(xPathEB_270_Details, nsmgr);
-				for(int iPV1 = 0; iPV1 < EB_270_Details_Nodes.Count; iPV1++)
+				for(int iDetail = 0; iDetail < EB_270_Details_Nodes.Count; iDetail++)
 				{
-					int iPV1NodeIndex = iPV1 + 1 ;
-					string xPathThisEB_270_Details = xPathEB_270 + "/EB_270_Details[" + iPV1NodeIndex + "]" ;
-					string PV1ActivityID;
+					int iDetailNodeIndex = iDetail + 1 ;
+					string xPathThisEB_270_Details = xPathEB_270 + "/EB_270_Details[" + iDetailNodeIndex + "]" ;
+					string DetailActivityID;
 
-					PV1ActivityID = Write_270_RequestDetails_BAM(Document, xPathThisEB_270_Details,EB_270_Activity);
+					DetailActivityID = Write_270_RequestDetails_BAM(Document, xPathThisEB_270_Details,EB_270_Activity);
 					// The parent-to-detail link is added here and the detail-to-parent link is
 					// added inside the detail writer, so both directions are recorded.
-					OrchestrationEventStream.AddRelatedActivity("EB_270",EB_270_Activity.ActivityID,"EB_270_Details",PV1ActivityID );
+					OrchestrationEventStream.AddRelatedActivity("EB_270",EB_270_Activity.ActivityID,"EB_270_Details",DetailActivityID );
 
 				}
 
@@ -93,16 +91,11 @@ namespace BTS_Utilities
 			nsmgr.AddNamespace("ns0","http://HealthcareClaimSchemas.BAM.BAM_Activity_Schema");								//Add the BAM schema namespace
 			EB_270_Details EB_270_Details_Activity;
 			
-			string xPathEB_270_Details = xPathToChild ;
-
 			EB_270_Details_Activity =  new EB_270_Details(System.Guid.NewGuid().ToString());
 			EB_270_Details_Activity.BeginEB_270_DetailsActivity();
-			string reason = "";
-
-			Type objType = EB_270_Details_Activity.GetType();   
 
 			//Get the nodes for EB_270_Details[index]
-			XmlNodeList nodes = Document.SelectNodes(xPathEB_270_Details,nsmgr);
+			XmlNodeList nodes = Document.SelectNodes(xPathToChild,nsmgr);
 			//reflect the data type and set the value
 			ReflectTypeAndSetValue(nodes, EB_270_Details_Activity);
 
@@ -146,21 +139,15 @@ namespace BTS_Utilities
 
 				// Each identifier element must exist under the record; if one is missing,
 				// SelectSingleNode returns null and the InnerText access throws.
-				SubmitterTransactionIdentifier	= Document.SelectSingleNode("/ns0:Root/EB_271[" + iNodeIndex + "]/SubmitterTransactionIdentifier"	,	nsmgr).InnerText.ToString();
-				SourcePrimaryIdentifier			= Document.SelectSingleNode("/ns0:Root/EB_271[" + iNodeIndex + "]/SourcePrimaryIdentifier"			,	nsmgr).InnerText.ToString();
-				SubscriberPrimaryIdentifier		= Document.SelectSingleNode("/ns0:Root/EB_271[" + iNodeIndex + "]/SubscriberPrimaryIdentifier"		,	nsmgr).InnerText.ToString();
+				SubmitterTransactionIdentifier	= Document.SelectSingleNode("/ns0:Root/EB_271[" + iNodeIndex + "]/SubmitterTransactionIdentifier"	,	nsmgr).InnerText;
+				SourcePrimaryIdentifier			= Document.SelectSingleNode("/ns0:Root/EB_271[" + iNodeIndex + "]/SourcePrimaryIdentifier"			,	nsmgr).InnerText;
+				SubscriberPrimaryIdentifier		= Document.SelectSingleNode("/ns0:Root/EB_271[" + iNodeIndex + "]/SubscriberPrimaryIdentifier"		,	nsmgr).InnerText;
 
 				ActivityID						= SubmitterTransactionIdentifier + "_" + SourcePrimaryIdentifier + "_" + SubscriberPrimaryIdentifier;
 
 				EB_271_Activity	= new EB_271(System.Guid.NewGuid().ToString());
 				EB_271_Activity.BeginEB_271Activity();
 
-				string reason = "";
-							
-				Type objType = EB_271_Activity.GetType();   
-
-				
-				
 				//Get the nodes for EB_271[index]
 				XmlNodeList nodes = Document.SelectNodes(xPathEB_271,nsmgr);
 				//reflect the data type and set the value
@@ -168,16 +155,16 @@ namespace BTS_Utilities
 
 				string xPathEB_271_Details = xPathEB_271 + "/EB_271_Details";
 				XmlNodeList EB_271_Details_Nodes = Document.SelectNodes(xPathEB_271_Details, nsmgr);
-				for(int iPV1 = 0; iPV1 < EB_271_Details_Nodes.Count; iPV1++)
+				for(int iDetail = 0; iDetail < EB_271_Details_Nodes.Count; iDetail++)
 				{
-					int iPV1NodeIndex = iPV1 + 1 ;
-					string xPathThisEB_271_Details = xPathEB_271 + "/EB_271_Details[" + iPV1NodeIndex + "]" ;
-					string PV1ActivityID;
+					int iDetailNodeIndex = iDetail + 1 ;
+					string xPathThisEB_271_Details = xPathEB_271 + "/EB_271_Details[" + iDetailNodeIndex + "]" ;
+					string DetailActivityID;
 
-					PV1ActivityID = Write_271_ResponseDetails_BAM(Document, xPathThisEB_271_Details,EB_271_Activity);
+					DetailActivityID = Write_271_ResponseDetails_BAM(Document, xPathThisEB_271_Details,EB_271_Activity);
 					// The parent-to-detail link is added here and the detail-to-parent link is
 					// added inside the detail writer, so both directions are recorded.
-					OrchestrationEventStream.AddRelatedActivity("EB_271",EB_271_Activity.ActivityID,"EB_271_Details",PV1ActivityID );
+					OrchestrationEventStream.AddRelatedActivity("EB_271",EB_271_Activity.ActivityID,"EB_271_Details",DetailActivityID );
 
 				}
 
@@ -199,16 +186,11 @@ namespace BTS_Utilities
 			nsmgr.AddNamespace("ns0","http://HealthcareClaimSchemas.BAM.BAM_Activity_Schema");								//Add the BAM schema namespace
 			EB_271_Details EB_271_Details_Activity;
 			
-			string xPathEB_271_Details = xPathToChild ;
-
 			EB_271_Details_Activity =  new EB_271_Details(System.Guid.NewGuid().ToString());
 			EB_271_Details_Activity.BeginEB_271_DetailsActivity();
-			string reason = "";
-
-			Type objType = EB_271_Details_Activity.GetType();   
 
 			//Get the nodes for EB_271_Details[index]
-			XmlNodeList nodes = Document.SelectNodes(xPathEB_271_Details,nsmgr);
+			XmlNodeList nodes = Document.SelectNodes(xPathToChild,nsmgr);
 			//reflect the data type and set the value
 			ReflectTypeAndSetValue(nodes, EB_271_Details_Activity);
 
@@ -233,11 +215,11 @@ namespace BTS_Utilities
 		internal static void ReflectTypeAndSetValue(XmlNodeList nodes, object ObjectToSet)
 		{
 			Type objType = ObjectToSet.GetType();   
-			object reason;
+			object value;
 
 			foreach(XmlNode Parent_Node in nodes)
 			{
-				XmlNodeList childNodes = (((XmlNode) Parent_Node).ChildNodes);
+				XmlNodeList childNodes = Parent_Node.ChildNodes;
 				foreach (XmlNode node in childNodes)
 				{
 					PropertyInfo info = objType.GetProperty(node.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase );
@@ -250,14 +232,14 @@ namespace BTS_Utilities
 						if (info.PropertyType.UnderlyingSystemType == typeof(DateTime))
 						{
 							string dt = convertDT(node.InnerText);
-							reason = Convert.ChangeType(dt, info.PropertyType.UnderlyingSystemType);
+							value = Convert.ChangeType(dt, info.PropertyType.UnderlyingSystemType);
 						}
 						else
 						{
-							reason = Convert.ChangeType(node.InnerText, info.PropertyType.UnderlyingSystemType);
+							value = Convert.ChangeType(node.InnerText, info.PropertyType.UnderlyingSystemType);
 						}
 
-						info.SetValue(ObjectToSet, reason, null);
+						info.SetValue(ObjectToSet, value, null);
 					}					
 				}		
 			}   
