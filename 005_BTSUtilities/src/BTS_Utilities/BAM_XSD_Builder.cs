@@ -18,15 +18,6 @@ namespace BTS_Utilities
         /// </summary>
         public static string BuildBAMXSD(XmlDocument BAMExportedDocument, string NameSpace)
         {
-            XmlNamespaceManager nsmgr = new XmlNamespaceManager(BAMExportedDocument.NameTable);
-            nsmgr.AddNamespace("ns0", "http://schemas.microsoft.com/BizTalkServer/2004/10/BAM");
-
-            String xPath = @"/ns0:BAMDefinition/ns0:Activity";
-
-            XmlNodeList ActivityList = BAMExportedDocument.SelectNodes(xPath, nsmgr);
-
-            XmlDocument XMLDoc = new XmlDocument();
-
             StringBuilder sb = new StringBuilder();
             // The b prefix for the BizTalk annotation namespace is declared here, but no element
             // written below uses it.
@@ -127,9 +118,6 @@ namespace BTS_Utilities
                         // finish it with any type attribute and "/>".
                         sb.AppendLine("<xs:element name=\"" + NewNode.Attributes["Name"].Value + "\" minOccurs=\"0\"");
 
-                        String Name = NewNode.Attributes["Name"].Value;
-                        String XPATHStatement = "";
-                        
                         // NVARCHAR, DATETIME, FLOAT and INT close the tag with their type. Any other
                         // DataType closes it without a type attribute.
                         if(NewNode.Attributes["DataType"].Value == "NVARCHAR")

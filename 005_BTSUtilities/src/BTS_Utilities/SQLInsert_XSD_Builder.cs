@@ -135,7 +135,6 @@ namespace BTS_Utilities {
             // Brackets the name and doubles any closing bracket, so a]b becomes [a]]b]. A null
             // name becomes [], which is not a usable table name.
             string SQL = "Select * from [" + (TableName ?? "").Replace("]", "]]") + "]";
-            SqlConnection conn = new SqlConnection(ConnectionString);
             DataAdapter dap = new SqlDataAdapter(SQL, ConnectionString);
             DataSet ds = new DataSet();
             // Reads only the column layout of the result, not its rows, so empty tables still
@@ -149,7 +148,7 @@ namespace BTS_Utilities {
                     // Type names are matched by substring. Int16, Int32 and UInt32 map to xs:int,
                     // Int64 to xs:long and UInt64 to xs:unsignedLong. Decimal, Double, DateTime and
                     // Boolean fall through to xs:string.
-                    if (dc.DataType.Name.ToString().ToLower().Contains("int")) {
+                    if (dc.DataType.Name.ToLower().Contains("int")) {
                         sb.Append(dc.DataType == typeof(long) ? "type=\"xs:long\"/>" : dc.DataType == typeof(ulong) ? "type=\"xs:unsignedLong\"/>" : "type=\"xs:int\"/>");
                     }
                     else {

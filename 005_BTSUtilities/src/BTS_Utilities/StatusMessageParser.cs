@@ -131,9 +131,8 @@ namespace BTS_Utilities
         /// <returns></returns>
         public static int GetChildCount(XmlDocument Document, String XPathToParent)
         {
-            // An empty match returns 0; the NodeCount local is never read.
+            // An empty match returns 0.
             XmlNodeList InputList = Document.SelectNodes(XPathToParent);
-            int NodeCount = 0;
             return InputList.Count;
         }
 
@@ -173,12 +172,12 @@ namespace BTS_Utilities
         {
             // FirstChild may be the XML declaration rather than the root element, and the result
             // then differs.
-            return Document.FirstChild.InnerXml.ToString();
+            return Document.FirstChild.InnerXml;
         }
 
         public static String GetInnerXML(XmlDocument Document)
         {
-            return Document.InnerXml.ToString();
+            return Document.InnerXml;
         }
 
         public static void SetValue(XmlDocument Document, String NamespaceID, String Namespace, String XPathToItem, String ItemValue)
@@ -193,7 +192,7 @@ namespace BTS_Utilities
                 XmlNode NodeToSet = Document.SelectSingleNode(XPathToItem, nsmgr);
                 NodeToSet.InnerText = ItemValue;
             }
-            catch (Exception ex){
+            catch (Exception){
             }
         }
 
@@ -209,7 +208,7 @@ namespace BTS_Utilities
                 XmlNode Node = Document.SelectSingleNode(XPathToParent, nsmgr);
                 Node.Attributes[AttributeName].Value = AttributeValue;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -223,7 +222,7 @@ namespace BTS_Utilities
             
             // Unlike the setters, this throws when the node or attribute is missing. Only the
             // first matching node is read.
-            return Node.Attributes[AttributeName].Value.ToString();
+            return Node.Attributes[AttributeName].Value;
         }
 
 
