@@ -121,21 +121,20 @@ namespace BTS_Utilities
 
                 // A document with no billing provider loops gives an empty list, so nothing is
                 // flagged or removed.
-                XmlNodeList billingThings = document.SelectNodes(xpathBillingProvider);
+                XmlNodeList billingProviders = document.SelectNodes(xpathBillingProvider);
 
-                for (int i = 0; i < billingThings.Count; i++)
+                for (int i = 0; i < billingProviders.Count; i++)
                 {
                     // XPath positions start at 1, while XmlNodeList indexes start at 0.
                     billingIterator = i + 1;
                     // The path is absolute, so it is evaluated from the document root rather than
-                    // from billingThings[i]. The positional index is what restricts the result to
-                    // this provider.
-                    XmlNodeList subscribers = billingThings[i].SelectNodes(getXPathToSubscriberLoop(billingIterator));
+                    // from billingProviders[i]. The positional index is what restricts the result
+                    // to this provider.
+                    XmlNodeList subscribers = billingProviders[i].SelectNodes(getXPathToSubscriberLoop(billingIterator));
                     
                     for (int j = 0; j < subscribers.Count; j++)
                     {
                         bool killSubscriber = false;
-                        bool killPatient = false;
                         subscriberIterator = j + 1;
 
                         int subscriberClaims = 0;
@@ -145,7 +144,6 @@ namespace BTS_Utilities
                         if (subscriberClaims == 0)
                         {
                             killSubscriber = true;
-                            killPatient = false;
                         }
 
                         // The HL04 value is decided from this count, taken before any patient is
@@ -200,16 +198,14 @@ namespace BTS_Utilities
                 // Patients are detached first. Removing a subscriber afterwards takes any
                 // remaining child patients with it, and ParentNode is still set for every queued
                 // patient at this point.
-                foreach (object toKillPatient in KilledPatientsList)
+                foreach (XmlNode nodeToKillPatient in KilledPatientsList)
                 {
-                    XmlNode nodeToKillPatient = (XmlNode)toKillPatient;
                     // RemoveChild on an XmlNode only detaches the node. No renumbering of HL01 or
                     // HL02 happens here.
                     nodeToKillPatient.ParentNode.RemoveChild(nodeToKillPatient);
                 }
-                foreach (object toKillSubscriber in KilledSubscribersList)
+                foreach (XmlNode nodeToKillSubscriber in KilledSubscribersList)
                 {
-                    XmlNode nodeToKillSubscriber = (XmlNode)toKillSubscriber;
                     nodeToKillSubscriber.ParentNode.RemoveChild(nodeToKillSubscriber);
                 }
             }

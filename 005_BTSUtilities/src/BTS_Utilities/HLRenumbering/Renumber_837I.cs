@@ -201,7 +201,6 @@ namespace BTS_Utilities.HLRenumbering {
                 //After setting the first HL, increment the count
                 iHLCount++; //Second HL is going to be for the subscriber loop
 
-                billingPosition = billingIterator + 1;
                 //Build XPath out for the 2000B loop
                 XmlNodeList subscriberNodes = billingNodes[billingIterator].SelectNodes(Renumber_837I.getXPathToSubscriberLoop(billingPosition));
                 
@@ -222,7 +221,6 @@ namespace BTS_Utilities.HLRenumbering {
                     iHLCount++; //Patient HL hierarchical liference
 
 
-                    subscriberPosition = subscriberIterator + 1;
                     //Build a XPath to the 2000C loop (child of the 2000B loop)
                     XmlNodeList patientNodes = subscriberNodes[subscriberIterator].SelectNodes(Renumber_837I.getXPathToPatientLoop(subscriberPosition, billingPosition));
                    
