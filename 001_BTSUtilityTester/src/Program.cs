@@ -21,17 +21,17 @@ namespace BTSUtilityTester {
                     // The split limit of 2 keeps colons inside a path, as in "C:\file.xml", in the
                     // value.
                     string[] sParts = param.Split(delimeter, 2, StringSplitOptions.RemoveEmptyEntries);
-                    sDocName = sParts[1].ToString();
+                    sDocName = sParts[1];
                 }
 
                 if (param.ToLower().StartsWith("/o")) {
                     string[] sParts = param.Split(delimeter, 2, StringSplitOptions.RemoveEmptyEntries);
-                    sOutputDoc = sParts[1].ToString();
+                    sOutputDoc = sParts[1];
                 }
 
                 if (param.ToLower().StartsWith("/n")) {
                     string[] sParts = param.Split(delimeter, 2, StringSplitOptions.RemoveEmptyEntries);
-                    sNamespace = sParts[1].ToString();
+                    sNamespace = sParts[1];
                 }
             }
             oDoc.Load(sDocName);

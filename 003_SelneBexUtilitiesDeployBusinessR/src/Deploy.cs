@@ -1,6 +1,4 @@
 using System;
-using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.VisualBasic;
 using Microsoft.BizTalk.RuleEngineExtensions;
 using Microsoft.RuleEngine;
 
@@ -34,7 +32,7 @@ namespace SelneBex.Utilities.DeployBusinessRule
 
 				foreach (RuleSetInfo rsiRS in rscRSs)
 				{
-					Console.WriteLine("Deploying - " + rsiRS.Name + ", " + Conversions.ToString(rsiRS.MajorRevision) + "." + Conversions.ToString(rsiRS.MinorRevision));
+					Console.WriteLine("Deploying - " + rsiRS.Name + ", " + rsiRS.MajorRevision + "." + rsiRS.MinorRevision);
 
 					// Check to see if it's still deployed - if it is - undeploy it
 					if (oDeploy.IsRuleSetDeployed(rsiRS))
@@ -42,14 +40,14 @@ namespace SelneBex.Utilities.DeployBusinessRule
 						// A deployed version has to be undeployed before its stored copy can be
 						// removed and replaced.
 						oDeploy.Undeploy(rsiRS);
-						Console.WriteLine("\tUndeploying - " + rsiRS.Name + ", " + Conversions.ToString(rsiRS.MajorRevision) + "." + Conversions.ToString(rsiRS.MinorRevision));
+						Console.WriteLine("\tUndeploying - " + rsiRS.Name + ", " + rsiRS.MajorRevision + "." + rsiRS.MinorRevision);
 					}
 
 					// Remove the RuleStore Entry - if it exists - before loading new
 					if (oRSDeployedStore.GetRuleSet(rsiRS) != null)
 					{
 						oRSDeployedStore.Remove(rsiRS);
-						Console.WriteLine("\tRemoving - " + rsiRS.Name + ", " + Conversions.ToString(rsiRS.MajorRevision) + "." + Conversions.ToString(rsiRS.MinorRevision));
+						Console.WriteLine("\tRemoving - " + rsiRS.Name + ", " + rsiRS.MajorRevision + "." + rsiRS.MinorRevision);
 					}
 
 					RuleSet ruleset = oRSFromFileStore.GetRuleSet(rsiRS);
@@ -59,7 +57,7 @@ namespace SelneBex.Utilities.DeployBusinessRule
 
 					// Now - Deploy
 					oDeploy.Deploy(rsiRS);
-					Console.WriteLine("\tPublising & Deploying - " + rsiRS.Name + ", " + Conversions.ToString(rsiRS.MajorRevision) + "." + Conversions.ToString(rsiRS.MinorRevision));
+					Console.WriteLine("\tPublising & Deploying - " + rsiRS.Name + ", " + rsiRS.MajorRevision + "." + rsiRS.MinorRevision);
 
 				}
 

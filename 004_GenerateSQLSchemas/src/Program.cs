@@ -32,7 +32,7 @@ namespace Generate_SQL_Schemas
                 // argument with nothing after its colon is not a file parameter.
                 if (ComArg.ToLower().Contains("/f") && strXSDHunk.Length == 2)
                 {
-                    strXSDFilePath = strXSDHunk[1].ToString();
+                    strXSDFilePath = strXSDHunk[1];
 
                     var doc = new System.Xml.XmlDocument();
                     var strBuiltSchema = BTS_Utilities.SQLInsert_XSD_Builder.BuildSQLInsertSchema();

@@ -187,7 +187,7 @@ namespace HIPAA_Pipelines
 		{			
 			// get the message body
 			IBaseMessagePart bodyPart = pInMsg.BodyPart;
-			string MessageType = "http://schemas.microsoft.com/BizTalk/2003/system-properties";
+			string SystemPropertiesNamespace = "http://schemas.microsoft.com/BizTalk/2003/system-properties";
 			string MessageName = "";
 			
 			// if it exists process it
@@ -235,17 +235,17 @@ namespace HIPAA_Pipelines
 		            // The stream is rewound so that later pipeline stages read the enriched body
 		            // from its start rather than from its end.
 		            enrichedStream.Position = 0;
-		            bodyPart.Data = (Stream)enrichedStream;
+		            bodyPart.Data = enrichedStream;
 		            // The pipeline's resource tracker takes ownership of the stream, so it stays
 		            // alive after Execute returns and is disposed with the pipeline's resources.
-		            pContext.ResourceTracker.AddResource((object)enrichedStream);
+		            pContext.ResourceTracker.AddResource(enrichedStream);
 			} 
 		}
 		
-		 // The context property "MessageType" is promoted in the system-properties namespace held
-		 // in MessageType. The promotion happens even when there is no body or original stream,
-		 // and MessageName is then the empty string.
-		 pInMsg.Context.Promote( "MessageType", MessageType, MessageName);
+		 // The context property "MessageType" is promoted in the system-properties namespace. The
+		 // promotion happens even when there is no body or original stream, and MessageName is then
+		 // the empty string.
+		 pInMsg.Context.Promote( "MessageType", SystemPropertiesNamespace, MessageName);
 			
 		    return pInMsg;  
 				  
