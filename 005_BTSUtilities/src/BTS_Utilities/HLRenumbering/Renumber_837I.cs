@@ -15,11 +15,10 @@ namespace BTS_Utilities.HLRenumbering {
         {
             // The predicates are XPath positions and start at 1. local-name() and namespace-uri()
             // tests avoid the need for a namespace manager.
-            object[] itemArray = new object[] {
-                "/*[local-name()=\'X12EnrichedMessage_X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I\']/*[local-name()=\'TransactionSet\' and namespace-uri()=\'\']/*[local-name()=\'X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'TS837Q3_2000A_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+            return string.Concat(
+                "/*[local-name()='X12EnrichedMessage_X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I']/*[local-name()='TransactionSet' and namespace-uri()='']/*[local-name()='X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='TS837Q3_2000A_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 billingIterator,
-                "]/*[local-name()=\'HL_BillingPayToProviderHierarchicalLevel_TS837Q3_2000A\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'HL01__HierarchicalIDNumber\' and namespace-uri()=\'\']"};
-            return string.Concat(itemArray);
+                "]/*[local-name()='HL_BillingPayToProviderHierarchicalLevel_TS837Q3_2000A' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='HL01__HierarchicalIDNumber' and namespace-uri()='']");
         }
 
         /// <summary>
@@ -29,11 +28,10 @@ namespace BTS_Utilities.HLRenumbering {
         /// <returns>Returns the XPATH to the subscriber hierarchical level given the transaction set position and billing </returns>
         public static string getXPathToSubscriberLoop(int billingIterator)
         {
-            object[] itemArray = new object[] {
-                "/*[local-name()=\'X12EnrichedMessage_X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I\']/*[local-name()=\'TransactionSet\' and namespace-uri()=\'\']/*[local-name()=\'X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'TS837Q3_2000A_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+            return string.Concat(
+                "/*[local-name()='X12EnrichedMessage_X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I']/*[local-name()='TransactionSet' and namespace-uri()='']/*[local-name()='X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='TS837Q3_2000A_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 billingIterator,
-                "]/*[local-name()=\'TS837Q3_2000B_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']"};
-            return string.Concat(itemArray);
+                "]/*[local-name()='TS837Q3_2000B_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']");
         }
 
         /// <summary>
@@ -45,13 +43,12 @@ namespace BTS_Utilities.HLRenumbering {
         {
             // billingIterator indexes the 2000A loop, and subscriberIterator indexes the 2000B
             // loop inside that 2000A.
-            object[] itemArray = new object[] {
-                "/*[local-name()=\'X12EnrichedMessage_X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I\']/*[local-name()=\'TransactionSet\' and namespace-uri()=\'\']/*[local-name()=\'X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'TS837Q3_2000A_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+            return string.Concat(
+                "/*[local-name()='X12EnrichedMessage_X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I']/*[local-name()='TransactionSet' and namespace-uri()='']/*[local-name()='X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='TS837Q3_2000A_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 billingIterator,
-                "]/*[local-name()=\'TS837Q3_2000B_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000B_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 subscriberIterator,
-                "]/*[local-name()=\'HL_SubscriberHierarchicalLevel_TS837Q3_2000B\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'HL01__HierarchicalIDNumber\' and namespace-uri()=\'\']"};
-            return string.Concat(itemArray);
+                "]/*[local-name()='HL_SubscriberHierarchicalLevel_TS837Q3_2000B' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='HL01__HierarchicalIDNumber' and namespace-uri()='']");
         }
 
         /// <summary>
@@ -61,13 +58,12 @@ namespace BTS_Utilities.HLRenumbering {
         /// <returns>Returns the XPATH to the subscriber hierarchical id given the transaction set position and billing</returns>
         public static string getXPathToSubscriberHL02(int subscriberIterator, int billingIterator)
         {
-            object[] itemArray = new object[] {
-                "/*[local-name()=\'X12EnrichedMessage_X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I\']/*[local-name()=\'TransactionSet\' and namespace-uri()=\'\']/*[local-name()=\'X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'TS837Q3_2000A_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+            return string.Concat(
+                "/*[local-name()='X12EnrichedMessage_X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I']/*[local-name()='TransactionSet' and namespace-uri()='']/*[local-name()='X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='TS837Q3_2000A_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 billingIterator,
-                "]/*[local-name()=\'TS837Q3_2000B_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000B_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 subscriberIterator,
-                "]/*[local-name()=\'HL_SubscriberHierarchicalLevel_TS837Q3_2000B\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'HL02__HierarchicalParentIDNumber\' and namespace-uri()=\'\']"};
-            return string.Concat(itemArray);
+                "]/*[local-name()='HL_SubscriberHierarchicalLevel_TS837Q3_2000B' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='HL02__HierarchicalParentIDNumber' and namespace-uri()='']");
         }
 
         /// <summary>
@@ -77,13 +73,12 @@ namespace BTS_Utilities.HLRenumbering {
         /// <returns>Returns the XPATH to the subscriber hierarchical id given the transaction set position and billing</returns>
         public static string getXPathToSubscriberHL04(int subscriberIterator, int billingIterator)
         {
-            object[] itemArray = new object[] {
-                "/*[local-name()=\'X12EnrichedMessage_X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I\']/*[local-name()=\'TransactionSet\' and namespace-uri()=\'\']/*[local-name()=\'X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'TS837Q3_2000A_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+            return string.Concat(
+                "/*[local-name()='X12EnrichedMessage_X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I']/*[local-name()='TransactionSet' and namespace-uri()='']/*[local-name()='X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='TS837Q3_2000A_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 billingIterator,
-                "]/*[local-name()=\'TS837Q3_2000B_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000B_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 subscriberIterator,
-                "]/*[local-name()=\'HL_SubscriberHierarchicalLevel_TS837Q3_2000B\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'HL04__HierarchicalChildCode\' and namespace-uri()=\'\']"};
-            return string.Concat(itemArray);
+                "]/*[local-name()='HL_SubscriberHierarchicalLevel_TS837Q3_2000B' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='HL04__HierarchicalChildCode' and namespace-uri()='']");
         }
 
         
@@ -97,13 +92,12 @@ namespace BTS_Utilities.HLRenumbering {
         {
             // Both positions start at 1. The result selects every 2000C loop under the chosen
             // 2000B.
-            object[] itemArray = new object[] {
-                "/*[local-name()=\'X12EnrichedMessage_X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I\']/*[local-name()=\'TransactionSet\' and namespace-uri()=\'\']/*[local-name()=\'X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'TS837Q3_2000A_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+            return string.Concat(
+                "/*[local-name()='X12EnrichedMessage_X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I']/*[local-name()='TransactionSet' and namespace-uri()='']/*[local-name()='X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='TS837Q3_2000A_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 billingIterator,
-                "]/*[local-name()=\'TS837Q3_2000B_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000B_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 subscriberIterator,
-                "]/*[local-name()=\'TS837Q3_2000C_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']"};
-            return string.Concat(itemArray);
+                "]/*[local-name()='TS837Q3_2000C_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']");
         }
         /// <summary>
         /// Method that builds an XPath to an 837I's patient hierarchial level id
@@ -112,15 +106,14 @@ namespace BTS_Utilities.HLRenumbering {
         /// <returns>Returns the XPATH to the patient hierarchical id given the transaction set position </returns>
         public static string getXPathToPatientHL01(int subscriberIterator, int billingIterator, int patientIterator)
         {
-            object[] itemArray = new object[] {
-                "/*[local-name()=\'X12EnrichedMessage_X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I\']/*[local-name()=\'TransactionSet\' and namespace-uri()=\'\']/*[local-name()=\'X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'TS837Q3_2000A_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+            return string.Concat(
+                "/*[local-name()='X12EnrichedMessage_X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I']/*[local-name()='TransactionSet' and namespace-uri()='']/*[local-name()='X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='TS837Q3_2000A_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 billingIterator,
-                "]/*[local-name()=\'TS837Q3_2000B_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000B_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 subscriberIterator,
-                "]/*[local-name()=\'TS837Q3_2000C_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000C_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 patientIterator,
-                "]/*[local-name()=\'HL_PatientHierarchicalLevel_TS837Q3_2000C\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'HL01__HierarchicalIDNumber\' and namespace-uri()=\'\']"};
-            return string.Concat(itemArray);
+                "]/*[local-name()='HL_PatientHierarchicalLevel_TS837Q3_2000C' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='HL01__HierarchicalIDNumber' and namespace-uri()='']");
         }
 
         /// <summary>
@@ -130,15 +123,14 @@ namespace BTS_Utilities.HLRenumbering {
         /// <returns>Returns the XPATH to the patient hierarchical parent id given the transaction set position </returns>
         public static string getXPathToPatientHL02(int subscriberIterator, int billingIterator, int patientIterator)
         {
-            object[] itemArray = new object[] {
-                "/*[local-name()=\'X12EnrichedMessage_X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I\']/*[local-name()=\'TransactionSet\' and namespace-uri()=\'\']/*[local-name()=\'X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'TS837Q3_2000A_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+            return string.Concat(
+                "/*[local-name()='X12EnrichedMessage_X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I']/*[local-name()='TransactionSet' and namespace-uri()='']/*[local-name()='X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='TS837Q3_2000A_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 billingIterator,
-                "]/*[local-name()=\'TS837Q3_2000B_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000B_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 subscriberIterator,
-                "]/*[local-name()=\'TS837Q3_2000C_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000C_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 patientIterator,
-                "]/*[local-name()=\'HL_PatientHierarchicalLevel_TS837Q3_2000C\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'HL02__HierarchicalParentIDNumber\' and namespace-uri()=\'\']"};
-            return string.Concat(itemArray);
+                "]/*[local-name()='HL_PatientHierarchicalLevel_TS837Q3_2000C' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='HL02__HierarchicalParentIDNumber' and namespace-uri()='']");
         }
 
         /// <summary>
@@ -148,15 +140,14 @@ namespace BTS_Utilities.HLRenumbering {
         /// <returns>Returns the XPATH to the patient hierarchical child code given the transaction set position and billing</returns>
         public static string getXPathToPatientHL04(int subscriberIterator, int billingIterator, int patientIterator)
         {
-            object[] itemArray = new object[] {
-                "/*[local-name()=\'X12EnrichedMessage_X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I\']/*[local-name()=\'TransactionSet\' and namespace-uri()=\'\']/*[local-name()=\'X12_00401_837_I\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'TS837Q3_2000A_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+            return string.Concat(
+                "/*[local-name()='X12EnrichedMessage_X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006/EnrichedMessage_X12_00401_837_I']/*[local-name()='TransactionSet' and namespace-uri()='']/*[local-name()='X12_00401_837_I' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='TS837Q3_2000A_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 billingIterator,
-                "]/*[local-name()=\'TS837Q3_2000B_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000B_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 subscriberIterator,
-                "]/*[local-name()=\'TS837Q3_2000C_Loop\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\'][",
+                "]/*[local-name()='TS837Q3_2000C_Loop' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006'][",
                 patientIterator,
-                "]/*[local-name()=\'HL_PatientHierarchicalLevel_TS837Q3_2000C\' and namespace-uri()=\'http://schemas.microsoft.com/BizTalk/EDI/X12/2006\']/*[local-name()=\'HL04__HierarchicalChildCode\' and namespace-uri()=\'\']"};
-            return string.Concat(itemArray);
+                "]/*[local-name()='HL_PatientHierarchicalLevel_TS837Q3_2000C' and namespace-uri()='http://schemas.microsoft.com/BizTalk/EDI/X12/2006']/*[local-name()='HL04__HierarchicalChildCode' and namespace-uri()='']");
         }
 
         /// <summary>
